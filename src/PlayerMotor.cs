@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PlayerMotor : MonoBehaviour {
+
+	public static float speed;
+	public static float verticalVelocity;
+}
